@@ -110,10 +110,12 @@ namespace eSMS
             }
             catch (Exception V_ex)
             {
-                // A missing settings file is the normal first-run case and is not reported. Any
-                // other failure is shown.
+                // A missing settings file is the normal first-run case and is not reported: it
+                // starts the 30-day trial. Any other failure is shown.
                 if (!(V_ex is System.IO.FileNotFoundException))
                     MessageBox.Show(V_ex.Message, "eSMS Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else
+                    eSMSData.GeneralOptions.InitializeKey("");
             }
             if (reader != null)
                 reader.Close();
@@ -366,9 +368,9 @@ namespace eSMS
         {
             eSMSData.smsList.Clear();
             // The virtual size drops to 0 together with the list, so RetrieveVirtualItem is not
-            // asked for rows that no longer exist.
+            // asked for rows that no longer exist. A virtual list has no items of its own to clear,
+            // and Mono refuses Items.Clear() on one.
             this.smsListView.VirtualListSize = 0;
-            smsListView.Items.Clear();
             this.toolStripStatusText.Text = "";
             // Forgetting the last file disables plain Save until a new Save as succeeds.
             lastSavedFile = "";
