@@ -718,7 +718,15 @@ namespace eSMS
 
         private void eSMSHomepageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.lanretro.net/eSMS.html");
+            try
+            {
+                System.Diagnostics.Process.Start("http://www.lanretro.net/eSMS.html");
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono on Linux cannot open an address by itself, so the desktop's opener is asked.
+                System.Diagnostics.Process.Start("xdg-open", "http://www.lanretro.net/eSMS.html");
+            }
         }
 
         private void reportsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -190,6 +193,22 @@ namespace eSMS.Tests
                     Assert.Equal("", eSMSData.GeneralOptions.RegistrationUser);
                     Assert.True(eSMSData.GeneralOptions.IsTrialLicense());
                 }
+            }
+        }
+
+        [Fact]
+        public void HomePageOpensTheAddressInTheBrowser()
+        {
+            string dir = TestHelper.Reset();
+            string browser = Path.Combine(dir, "browser.sh"), log = Path.Combine(dir, "browser.log");
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$@\" > " + log + "\n");
+            Process.Start("chmod", "+x " + browser).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            using (global::eSMS.eSMS F = new global::eSMS.eSMS())
+            {
+                TestHelper.ClickMenu(F, "eSMSHomepageToolStripMenuItem_Click");
+                TestHelper.PumpUntil(() => File.Exists(log));
+                TestHelper.PumpUntil(() => File.ReadAllText(log).Contains("/eSMS.html"));
             }
         }
     }
