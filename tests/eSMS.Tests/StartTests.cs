@@ -33,7 +33,7 @@ namespace eSMS.Tests
             eSMSData.GeneralOptions.SStatistics.Error = 2;
             string key = eSMSData.GeneralOptions.RegistrationKey;
             F.Close();
-            Assert.True(File.Exists(Path.Combine(dir, "Lanretro", "eSMS.config")));
+            Assert.Single(Directory.GetFiles(dir, "eSMS.config", SearchOption.AllDirectories));
 
             eSMSData.carrierList.Clear();
             eSMSData.routingList.Clear();
