@@ -119,7 +119,6 @@ namespace ExcelLibrary.SpreadSheet
 
         public Cell this[int row, int column]
         {
-            get { return GetRow(row).GetCell(column); }
             set
             {
                 if (!Rows.ContainsKey(row))
