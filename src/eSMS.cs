@@ -807,11 +807,12 @@ namespace eSMS
 
         private void smsListView_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
         {
-            // e.ItemIndex indexes smsList directly. The status is empty until a result exists,
-            // then "Sent" when the result contains the carrier's response text, otherwise "Error".
+            // e.ItemIndex indexes smsList directly. The status is empty until a result exists, and
+            // while the row has no carrier (its route gone since), then "Sent" when the result
+            // contains the carrier's response text, otherwise "Error".
             smsObject smsO = eSMSData.smsList[e.ItemIndex];
             string SMSSendStatus = "";
-            if (smsO.sendResult != null)
+            if (smsO.sendResult != null && smsO.carrier != null)
                 SMSSendStatus = smsO.sendResult.Contains(smsO.carrier.response) ? "Sent" : "Error";
             ListViewItem item = new ListViewItem();
             item.Text = smsO.id.ToString();

@@ -102,6 +102,17 @@ namespace eSMS.Tests
                 Assert.Equal("3/3 SMSes", TestHelper.Get<ToolStripStatusLabel>(F, "toolStripStatusText").Text);
                 Assert.True(TestHelper.Get<ToolStripMenuItem>(F, "sendAllToolStripMenuItem").Enabled);
                 Assert.True(TestHelper.Get<ToolStripMenuItem>(F, "fileToolStripMenuItem").Enabled);
+
+                // A sent row whose only route is deleted has no carrier, and shows no status.
+                TestHelper.WhenShown<Routing>(D =>
+                {
+                    TestHelper.Get<ListBox>(D, "routeListBox").SelectedIndex = 0;
+                    TestHelper.Press(D, "buttonDelete");
+                    TestHelper.Press(D, "buttonOK");
+                });
+                TestHelper.ClickMenu(F, "routesToolStripMenuItem_Click");
+                Assert.Null(eSMSData.smsList[0].carrier);
+                Assert.Equal(new[] { "", "Sent" }, new[] { view.Items[0].SubItems[7].Text, view.Items[1].SubItems[7].Text });
             }
         }
 
