@@ -163,27 +163,29 @@ namespace eSMS
             try
             {
                 FileInfo FI = new FileInfo(FileName);
-                GenericParsing.GenericParser parser = new GenericParsing.GenericParser();
-                parser.SetDataSource(FileName);
-                // Comma-separated with quote-qualified fields, so a message may contain commas.
-                // There is no header row, so the first line is data.
-                parser.ColumnDelimiter = ',';
-                parser.FirstRowHasHeader = false;
-                parser.MaxBufferSize = 4096;
-                parser.TextQualifier = '\"';
-                // Numbering continues from the current count so that ids stay equal to list index
-                // + 1 across several added files. Example: with 10 rows already loaded, the first
-                // row of the next file gets id 11.
-                int CF = eSMSData.smsList.Count + 1;
-                while (parser.Read())
+                using (GenericParsing.GenericParser parser = new GenericParsing.GenericParser())
                 {
-                    smsObject SO = new smsObject(CF++);
-                    SO.phone = parser[0];
-                    SO.sender = parser[1];
-                    SO.carrier = eSMSData.GetCarrier(eSMSData.GetPhoneRouteCarrier(SO.phone));
-                    SO.message = parser[2];
-                    eSMSData.smsList.Add(SO);
-                } 
+                    parser.SetDataSource(FileName);
+                    // Comma-separated with quote-qualified fields, so a message may contain commas.
+                    // There is no header row, so the first line is data.
+                    parser.ColumnDelimiter = ',';
+                    parser.FirstRowHasHeader = false;
+                    parser.MaxBufferSize = 4096;
+                    parser.TextQualifier = '\"';
+                    // Numbering continues from the current count so that ids stay equal to list
+                    // index + 1 across several added files. Example: with 10 rows already loaded,
+                    // the first row of the next file gets id 11.
+                    int CF = eSMSData.smsList.Count + 1;
+                    while (parser.Read())
+                    {
+                        smsObject SO = new smsObject(CF++);
+                        SO.phone = parser[0];
+                        SO.sender = parser[1] ?? "";
+                        SO.carrier = eSMSData.GetCarrier(eSMSData.GetPhoneRouteCarrier(SO.phone));
+                        SO.message = parser[2] ?? "";
+                        eSMSData.smsList.Add(SO);
+                    }
+                }
             }
             catch (Exception V_ex)
             {
@@ -206,11 +208,15 @@ namespace eSMS
                 for (int row = ws.Cells.FirstRowIndex; row <= ws.Cells.LastRowIndex; row++)
                 {
                     ExcelLibrary.SpreadSheet.Row r = ws.Cells.GetRow(row);
+                    // As with .xlsx, rows with an empty first cell are skipped before an id is
+                    // taken, and an empty sender or message reads as "".
+                    if (r.GetCell(0).Value == null)
+                        continue;
                     smsObject SO = new smsObject(CF++);
                     SO.phone = r.GetCell(0).Value.ToString();
-                    SO.sender = r.GetCell(1).Value.ToString();
+                    SO.sender = Convert.ToString(r.GetCell(1).Value);
                     SO.carrier = eSMSData.GetCarrier(eSMSData.GetPhoneRouteCarrier(SO.phone));
-                    SO.message = r.GetCell(2).Value.ToString();
+                    SO.message = Convert.ToString(r.GetCell(2).Value);
                     eSMSData.smsList.Add(SO);
                 }
             }
@@ -229,27 +235,29 @@ namespace eSMS
             try
             {
                 FileInfo fileInfo = new FileInfo(FileName);
-                OfficeOpenXml.ExcelPackage xlPackage = new OfficeOpenXml.ExcelPackage(fileInfo);
-                OfficeOpenXml.ExcelWorkbook wb = xlPackage.Workbook;
-                int CF = eSMSData.smsList.Count + 1;
-                OfficeOpenXml.ExcelWorksheet ws = wb.Worksheets.First();
-                // An empty worksheet has no Dimension, so nothing is added.
-                if (ws.Dimension == null)
-                    return;
-                // Dimension rows are 1-based, while Offset counts from A1 starting at 0, hence the
-                // - 1. Example: data in rows 1 to 3 is read with row = 0, 1, 2.
-                for (int row = ws.Dimension.Start.Row - 1; row < ws.Dimension.End.Row; row++)
+                using (OfficeOpenXml.ExcelPackage xlPackage = new OfficeOpenXml.ExcelPackage(fileInfo))
                 {
-                    // Rows with an empty first cell are skipped before an id is taken, so ids stay
-                    // contiguous.
-                    if (ws.Cells.Offset(row, 0, 1, 1).Value != null)
+                    OfficeOpenXml.ExcelWorkbook wb = xlPackage.Workbook;
+                    int CF = eSMSData.smsList.Count + 1;
+                    OfficeOpenXml.ExcelWorksheet ws = wb.Worksheets.First();
+                    // An empty worksheet has no Dimension, so nothing is added.
+                    if (ws.Dimension == null)
+                        return;
+                    // Dimension rows are 1-based, while Offset counts from A1 starting at 0, hence
+                    // the - 1. Example: data in rows 1 to 3 is read with row = 0, 1, 2.
+                    for (int row = ws.Dimension.Start.Row - 1; row < ws.Dimension.End.Row; row++)
                     {
-                        smsObject SO = new smsObject(CF++);
-                        SO.phone = ws.Cells.Offset(row, 0, 1, 1).Value == null ? "" : ws.Cells.Offset(row, 0, 1, 1).Value.ToString();
-                        SO.sender = ws.Cells.Offset(row, 1, 1, 1).GetValue<string>() == null ? "" : ws.Cells.Offset(row, 1, 1, 1).GetValue<string>();
-                        SO.carrier = eSMSData.GetCarrier(eSMSData.GetPhoneRouteCarrier(SO.phone));
-                        SO.message = ws.Cells.Offset(row, 2, 1, 1).GetValue<string>() == null ? "" : ws.Cells.Offset(row, 2, 1, 1).GetValue<string>();
-                        eSMSData.smsList.Add(SO);
+                        // Rows with an empty first cell are skipped before an id is taken, so ids
+                        // stay contiguous.
+                        if (ws.Cells.Offset(row, 0, 1, 1).Value != null)
+                        {
+                            smsObject SO = new smsObject(CF++);
+                            SO.phone = ws.Cells.Offset(row, 0, 1, 1).Value == null ? "" : ws.Cells.Offset(row, 0, 1, 1).Value.ToString();
+                            SO.sender = ws.Cells.Offset(row, 1, 1, 1).GetValue<string>() == null ? "" : ws.Cells.Offset(row, 1, 1, 1).GetValue<string>();
+                            SO.carrier = eSMSData.GetCarrier(eSMSData.GetPhoneRouteCarrier(SO.phone));
+                            SO.message = ws.Cells.Offset(row, 2, 1, 1).GetValue<string>() == null ? "" : ws.Cells.Offset(row, 2, 1, 1).GetValue<string>();
+                            eSMSData.smsList.Add(SO);
+                        }
                     }
                 }
             }
@@ -751,10 +759,11 @@ namespace eSMS
                     // Slot 0 holds the marker text, slots 1 to 3 the serialized countries,
                     // carriers and routes, and slots 4 and 5 the connection limit and timeout.
                     string[] returnDataSet = new string[6];
-                    StreamReader reader = new StreamReader(OFD.FileName);
-                    XmlSerializer serializer = new XmlSerializer(returnDataSet.GetType());
-                    returnDataSet = (string[])serializer.Deserialize(reader);
-                    reader.Close();
+                    using (StreamReader reader = new StreamReader(OFD.FileName))
+                    {
+                        XmlSerializer serializer = new XmlSerializer(returnDataSet.GetType());
+                        returnDataSet = (string[])serializer.Deserialize(reader);
+                    }
                     // A file without the marker loads nothing and shows no error, but routes are
                     // still refreshed.
                     if (returnDataSet[0] == "eSMS Settings")

@@ -17,9 +17,9 @@ namespace eSMS
             set
             {
                 m_message = value;
-                // Set on every assignment, so the count follows the text. For example, 200
-                // characters gives 2 and an empty text gives 1.
-                messagecount = message.Length / 160 + 1;
+                // Set on every assignment, so the count follows the text. For example, 160
+                // characters gives 1, 200 gives 2 and an empty text gives 1.
+                messagecount = (message.Length - 1) / 160 + 1;
             }
         }
         public int messagecount { get; internal set; }

@@ -83,6 +83,34 @@ namespace eSMS.Tests
         }
 
         [Fact]
+        public void AddFilesSkipsBlankXlsRowsAndReadsEmptyCellsAsEmptyText()
+        {
+            string dir = TestHelper.Reset();
+            HSSFWorkbook xls = new HSSFWorkbook();
+            ISheet sheet = xls.CreateSheet("SMS");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("+4915112345678");
+            sheet.CreateRow(2).CreateCell(0).SetCellValue("0033612345678");
+            sheet.GetRow(2).CreateCell(2).SetCellValue("Bonjour");
+            using (FileStream S = File.Create(Path.Combine(dir, "b.xls")))
+                xls.Write(S);
+            File.WriteAllText(Path.Combine(dir, "a.csv"), "+4915112345678,Shop\n0033612345678,Shop,Bonjour\n");
+
+            using (global::eSMS.eSMS F = new global::eSMS.eSMS())
+            {
+                AddFile(F, Path.Combine(dir, "b.xls"));
+                AddFile(F, Path.Combine(dir, "a.csv"));
+                Assert.Equal(4, eSMSData.smsList.Count);
+                Assert.Equal(new[] { "+4915112345678", "", "" },
+                    new[] { eSMSData.smsList[0].phone, eSMSData.smsList[0].sender, eSMSData.smsList[0].message });
+                Assert.Equal(new[] { 2, 3 }, new[] { eSMSData.smsList[1].id, eSMSData.smsList[2].id });
+                Assert.Equal(new[] { "0033612345678", "", "Bonjour" },
+                    new[] { eSMSData.smsList[1].phone, eSMSData.smsList[1].sender, eSMSData.smsList[1].message });
+                Assert.Equal("", eSMSData.smsList[2].message);
+                Assert.Equal("Bonjour", eSMSData.smsList[3].message);
+            }
+        }
+
+        [Fact]
         public void SaveAsWritesEachFormatThatLoadsBackAndSaveRewritesTheLastFile()
         {
             string dir = TestHelper.Reset();
