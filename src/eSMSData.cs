@@ -480,12 +480,11 @@ namespace eSMS
         }
         /// <summary>
         /// Replaces routingList entirely. Route order in the XML becomes match priority in
-        /// GetPhoneRouteCarrier. The parameter name refers to countries, but it takes route XML
-        /// produced by SerializeRoutes.
+        /// GetPhoneRouteCarrier. It takes route XML produced by SerializeRoutes.
         /// </summary>
-        public static void DeserializeRoutes(string countries)
+        public static void DeserializeRoutes(string routes)
         {
-            StringReader sr = new StringReader(countries);
+            StringReader sr = new StringReader(routes);
             XmlSerializer ser = new XmlSerializer(routingList.GetType());
             routingList = (List<Route>)ser.Deserialize(sr);
 
