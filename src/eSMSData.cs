@@ -331,7 +331,7 @@ namespace eSMS
                 // the catch-all route uses.
                 if (GetCountryName(countryCode) != String.Empty) 
                 {
-                    return String.Copy(countryCode); 
+                    return countryCode; 
                 }
             }
             return String.Empty;
