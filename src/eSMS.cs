@@ -11,7 +11,6 @@ namespace eSMS
 {
     public partial class eSMS : System.Windows.Forms.Form
     {
-        eSMSData cc = new eSMSData();
         httpSMSListSend hsls = new httpSMSListSend();
         string lastSavedFile = "";
         private int sentSMSes;
@@ -288,7 +287,6 @@ namespace eSMS
                     || eSMSData.carrierList.Except(OldList).Count() > 0)
                 {
                     //There where some modifications
-                    int RIndex = 0;
                     // Keeps only the routes whose carrierName still matches an existing carrier,
                     // in their original order.
                     List<Route> L = new List<Route>();
@@ -302,7 +300,6 @@ namespace eSMS
                                 break;
                             }
                         }
-                        RIndex++;
                     }
                     eSMSData.routingList.Clear();
                     eSMSData.routingList.AddRange(L);
